@@ -1,0 +1,59 @@
+using UnityEngine;
+
+public class WriteHobbiesScript : MonoBehaviour {
+bool myBool;						//Ob bonuscontrol den Text angezeigt haben möchte
+bool done;							//Testausgabe beendet
+int count;							//zum zeitverzögern
+int textspeed = 3;					//Geschwindigkeit des Textes
+string text;						//Ausgabetext
+string showntext;					//Bisher ausgegebener Text
+int pos;							//position im Text
+
+
+
+// Use this for initialization
+	void Start () {
+	//all vars
+		pos = 0;
+		count = 0;
+		textspeed = 3;
+		showntext = string.Empty;
+
+		text ="· videogames0· football0· table tennis0· basketball";
+}
+
+// Update is called once per frame
+	void Update () {
+		// Wenn bonusfrucht-control mir sagt, zeig Text und noch nicht fertig und auf der Zeitablaufposition ist
+	if (myBool && !done && count >= textspeed) {		
+			//Hänge Buchstabe an bisherigen Text an. Ab Buchstabe für Buchstabe
+			if (text[pos] != '0')
+				showntext = showntext + text[pos];
+			else
+				// Wenn urprünglicher Text ein .. (zeilenumbruch hat) Hänge zeilenumbruch an showntext
+				showntext += "\n";
+			
+			GetComponent<TextMesh>().text =  showntext + "■";
+
+			//Position erhöhen
+			pos++;
+			//Wenn der Text erreicht ist,
+			//Text plus "als markierungssymbol" ausgeben
+			if (pos >= text.Length) {
+				//done auf true
+				done = true;
+				showntext += "\u0008";
+
+				GetComponent<TextMesh>().text =  showntext;
+			}
+			//count auf null
+			count = 0;
+		}
+		count++;
+}
+
+	public void swapBoolean () {
+		//bonusfruchtcontrol zu zeit der bestimmung
+		myBool = true;
+	}
+}
