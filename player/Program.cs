@@ -37,6 +37,15 @@ public static class Program
 			Writer<WritePhoneScript> ("WritePhone");
 			Maze<Level06> ("Bla", "Blu", "Ble", "Bli");
 		},
+		() => {
+			Put<create_ghost> ("makeGhosts").brick = Ghost ();
+			Put<create_ghosts2> ("makeGhosts2").brick = Ghost ();
+			Level<Level1> ("Blu", "Bla", "Ble");
+		},
+		() => {
+			Writer<ShowTexts> ("ShowTextObj");
+			Level<Level2> ("Bla");
+		},
 	};
 
 	public static void Main (string[] args)
@@ -120,12 +129,18 @@ public static class Program
 		Put<Level00> ("Level00");
 	}
 
-	// A level of the maze: the READY sign, 100 pac-dots, the Character, the fruits and the level's script.
+	// A level of the maze: the READY sign and 100 pac-dots beside the rest of a level.
 	static void Maze<T> (params string[] fruits) where T : Component, new()
 	{
 		Icon<ready_script> ("ready");
 		for (int i = 0; i < 100; i++)
 			new GameObject ("Blo");
+		Level<T> (fruits);
+	}
+
+	// A level: the Character, the fruits and the level's script.
+	static void Level<T> (params string[] fruits) where T : Component, new()
+	{
 		GameObject character = new GameObject ("Character");
 		Movement movement = character.AddComponent<Movement> ();
 		movement.eatfruit = new AudioClip { name = "eatfruit" };

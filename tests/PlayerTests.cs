@@ -139,4 +139,22 @@ public class PlayerTests
 		Assert.Equal ("shown: ", Shown (screens.Last ()));
 		Assert.DoesNotContain ("achievement: ", screens.Last ());
 	}
+
+	[Fact]
+	public void Level1FruitsDrawTwoGhostsAndTheThirdReloadsLevel1 ()
+	{
+		string[] screens = Play ("Blu\n150\nBla\n150", "7");
+		Assert.EndsWith ("ghost bricks: 10", screens [1]);
+		Assert.EndsWith ("ghost bricks: 22", screens [3]);
+		Vector3[] bricks = Bricks ();
+		Assert.Equal (new[] { (1.95f, 1.1f), (-4.15f, -5.9f) }, new[] { bricks [0], bricks [10] }.Select (b => (b.x, b.y)));
+		Assert.StartsWith ("level 1\n", Play ("Blu\nBla\nBle", "7") [2]);
+	}
+
+	[Fact]
+	public void Level2FruitTypesItsTextInFull ()
+	{
+		Play ("Bla\n400", "8");
+		Assert.Equal ("· good food\n· fishing\n· cooking\n· hanging out with friends\n· enjoying movies and sports\u0008", Text ("ShowTextObj"));
+	}
 }
