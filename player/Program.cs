@@ -106,7 +106,7 @@ public static class Program
 		GUIText achievement = GameObject.Find ("achievement_text").GetComponent<GUIText> ();
 		if (achievement.font.material.color.a > 0)
 			screen.AppendLine ("achievement: " + achievement.text);
-		screen.AppendLine ("shown: " + string.Join (", ", Engine.objects.Where (o => o.GetComponent<GUITexture> () != null && o.GetComponent<GUITexture> ().color.a > 0).Select (o => o.name)));
+		screen.AppendLine ("shown: " + string.Join (", ", Engine.objects.Select (o => o.GetComponent<GUITexture> ()).Where (t => t != null && t.color.a > 0).Select (t => t.gameObject.name)));
 		screen.AppendLine ("ghost bricks: " + Engine.objects.Count (o => o.name.EndsWith ("(Clone)")));
 		if (Engine.ended)
 			screen.AppendLine ("the game has quit");
