@@ -37,7 +37,7 @@ public class create_ghosts_3_level4 : MonoBehaviour {
 	slow = 0;
 	}
 	}
-	if(x == 2){
+	if(x == 3){
 	swapMe = false;
 	}
 	}

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
 
@@ -22,6 +23,11 @@ public class PlayerTests
 	static Vector3[] Bricks ()
 	{
 		return Engine.objects.Where (o => o.name == "ghost(Clone)").Select (o => o.transform.position).ToArray ();
+	}
+
+	static string Scripts ([CallerFilePath] string test = "")
+	{
+		return Path.Combine (Path.GetDirectoryName (test), "..", "src", "Assets", "Scripts");
 	}
 
 	static string Text (string name)
@@ -149,6 +155,8 @@ public class PlayerTests
 		Vector3[] bricks = Bricks ();
 		Assert.Equal (new[] { (1.95f, 1.1f), (-4.15f, -5.9f) }, new[] { bricks [0], bricks [10] }.Select (b => (b.x, b.y)));
 		Assert.StartsWith ("level 1\n", Play ("Blu\nBla\nBle", "7") [2]);
+		// the editor attaches a script only from the file of its class's name
+		Assert.All (new[] { typeof (create_ghost), typeof (create_ghosts2) }, t => Assert.True (File.Exists (Path.Combine (Scripts (), t.Name + ".cs")), t.Name));
 	}
 
 	[Fact]
