@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class WriteGDScript : MonoBehaviour {
 
-bool myBool;
+bool showText;
 bool done;
 int count;
 int textspeed = 3;
@@ -20,7 +20,7 @@ void Start () {
 	}
 
 	void Update () {
-	if (myBool && !done && count >= textspeed) {		
+	if (showText && !done && count >= textspeed) {		
 			if (text[pos] != '#')
 				showntext = showntext + text[pos];
 			else
@@ -43,6 +43,6 @@ void Start () {
 
 
 public void swapBoolean () {
-	myBool = true;
+	showText = true;
 	}
 }

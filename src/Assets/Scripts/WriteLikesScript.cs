@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class WriteLikesScript : MonoBehaviour {
-bool myBool;						//Ob bonuscontrol den Text angezeigt haben möchte
+bool showText;						//Ob bonuscontrol den Text angezeigt haben möchte
 bool done;							//Testausgabe beendet
 int count;							//zum zeitverzögern
 int textspeed = 3;					//Geschwindigkeit des Textes
@@ -25,7 +25,7 @@ CharacterInfo einfo;
 
 	void Update () {
 		// Wenn bonusfrucht-control mir sagt, zeig Text und noch nicht fertig und auf der Zeitablaufposition ist
-	if (myBool && !done && count >= textspeed) {		
+	if (showText && !done && count >= textspeed) {		
 			//Hänge Buchstabe an bisherigen Text an. Ab Buchstabe für Buchstabe
 			if (text[pos] != '0')
 				showntext = showntext + text[pos];
@@ -55,6 +55,6 @@ CharacterInfo einfo;
 
 	public void swapBoolean () {
 		//bonusfruchtcontrol zu zeit der bestimmung
-		myBool = true;
+		showText = true;
 	}
 }
