@@ -14,7 +14,7 @@ private float timeLeft;
 	private bool moveddirection;
 	private bool setmoveddirection;
 	private bool restartme;
-	private bool ghosts;
+	private bool fiveminutes;
 	private bool ach1;
 	private bool ach2;
 	private bool ach3;
@@ -171,7 +171,7 @@ void show_achievement(){
 			}
 			if(achieve_count == 8){
 				Achievement_8.guiTexture.color = new Color(1f, 1f, 1f, 1f);
-				ghosts = true;
+				fiveminutes = true;
 			}
 		}
 		if(achieve_counter < 25&&achieve_counter >= 20){
@@ -314,7 +314,7 @@ void fadein(){
 	if(allfruits){
 		Achievement_5.guiTexture.color = new Color(1f, 1f, 1f, 1f-a);
 	}	
-	if(ghosts){
+	if(fiveminutes){
 		Achievement_8.guiTexture.color = new Color(1f, 1f, 1f, 1f-a);
 	}
 }
@@ -343,7 +343,7 @@ void fadeout(){
 	if(allfruits){
 		Achievement_5.guiTexture.color = new Color(1f, 1f, 1f, a);
 	}	
-	if(ghosts){
+	if(fiveminutes){
 		Achievement_8.guiTexture.color = new Color(1f, 1f, 1f,  a);
 	}		
 	Achievement_Text.guiText.font.material.color = new Color(1f, 1f, 1f, a);	
