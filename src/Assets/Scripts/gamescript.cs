@@ -32,7 +32,7 @@ private float timeLeft;
 	private float a;
 	private int achieve_counter;
 	private int fruitseaten;
-	private int palletseaten;
+	private int pacdotseaten;
 	private achieve_1_script Achievement_1;
 	private achieve_2_script Achievement_2;
 	private achieve_3_script Achievement_3;
@@ -50,7 +50,7 @@ private float timeLeft;
 		achieve_texts = new string[] {"eat 100 pac-dots","eat 300 pac-dots","eat 500 pac-dots","move in all directions", "eat 15 fruits","reach last level","perform restart","endure 5 minutes :)"};
 		achieve_counter = 0;
 		fruitseaten = 0;
-		palletseaten = 0;
+		pacdotseaten = 0;
 		timeLeft = fadeDuration;
 		Achievement_1 = GameObject.Find("achievement_1").GetComponent<achieve_1_script>();
 		Achievement_2 = GameObject.Find("achievement_2").GetComponent<achieve_2_script>();
@@ -66,7 +66,7 @@ private float timeLeft;
 	
 	// Update is called once per frame
 	void Update () {
-		if(palletseaten == 100&&!ach1){
+		if(pacdotseaten == 100&&!ach1){
 			timeLeft= fadeDuration;
 			fade_in = true;
 			Achievement_Text.guiText.text = achieve_texts[0];
@@ -74,7 +74,7 @@ private float timeLeft;
 			achieve_counter = 0;
 			ach1 = true;
 		}
-		if(palletseaten == 300&&!ach2){
+		if(pacdotseaten == 300&&!ach2){
 			timeLeft= fadeDuration;
 			fade_in = true;
 			Achievement_Text.guiText.text = achieve_texts[1];
@@ -82,7 +82,7 @@ private float timeLeft;
 			achieve_counter = 0;
 			ach2 = true;
 		}
-		if(palletseaten == 500&&!ach3){
+		if(pacdotseaten == 500&&!ach3){
 			timeLeft= fadeDuration;
 			fade_in = true;
 			Achievement_Text.guiText.text = achieve_texts[2];
@@ -349,7 +349,7 @@ void fadeout(){
 	Achievement_Text.guiText.font.material.color = new Color(1f, 1f, 1f, a);	
 }
 public void pacdotcounter(){
-palletseaten++;
+pacdotseaten++;
 }
 public void fruitcounter(){
 fruitseaten++;
