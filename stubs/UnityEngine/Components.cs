@@ -76,8 +76,4 @@ namespace UnityEngine
 	{
 		public GameObject gameObject { get; set; }
 	}
-
-	public struct CharacterInfo
-	{
-	}
 }

@@ -8,7 +8,6 @@ int textspeed = 3;					//Geschwindigkeit des Textes
 string text;						//Ausgabetext
 string showntext;					//Bisher ausgegebener Text
 int pos;							//position im Text
-CharacterInfo einfo;
 
 
 
